@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class TimeController : MonoBehaviour {
+	public static bool isGamePaused;
+}
