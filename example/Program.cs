@@ -40,15 +40,17 @@ public static class Program {
 		hidden.SetActive(false);
 		return hidden;
 	}
+	public static void Exit (string name) {
+		intro.gameObject.SendMessage("OnTriggerExit", new GameObject(name).AddComponent<Collider>());
+	}
 	public static void Main (string[] args) {
 		Build(args.Length > 0 ? int.Parse(args[0]) : 3);
 		intro.gameObject.SendMessage("Start");
 		race.gameObject.SendMessage("Start");
 		SmoothFollow follow = GameObject.FindWithTag("MainCamera").GetComponent<SmoothFollow>();
 		Debug.Log("camera on " + follow.cams[follow.tar].gameObject.name);
-		foreach (string name in new[] { "Road", "Colliders" }) {
-			intro.gameObject.SendMessage("OnTriggerExit", new GameObject(name).AddComponent<Collider>());
-		}
+		Exit("Road");
+		Exit("Colliders");
 		Debug.Log("camera on " + follow.cams[follow.tar].gameObject.name);
 		for (int k = 1; k <= race.checkpoints.Length + 1; k++) {
 			CheckpointController.currentcheckpoint = k;

@@ -8,9 +8,6 @@ public class JobTests {
 		Assert.Equal(0, follow.tar);
 		Assert.Same(cam, follow.cams[0]);
 	}
-	static void Exit (string name) {
-		intro.gameObject.SendMessage("OnTriggerExit", new GameObject(name).AddComponent<Collider>());
-	}
 	[Fact]
 	public void IntroFollowsTheThief () {
 		Build(3);
